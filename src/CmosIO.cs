@@ -63,25 +63,19 @@ namespace Intel.SSR.Services.CMOS
 
         public UInt16 ReadCmosWord(Byte offset)
         {
-            UInt16 value = 0;
-            
             Byte lowByte = ReadCmosByte(offset);
             // Offset + 1 wraps inside a Byte, so offset 0xFF reads its high byte from 0x00. Each
             // byte picks its own port pair, so a word can span 0x7F/0x80.
             Byte hiByte = ReadCmosByte((Byte)(offset + 1));
             // Little-endian: low byte 0x34 at offset and high byte 0x12 at offset + 1 give 0x1234.
-            value = (UInt16)(((UInt16)hiByte << 8) | lowByte);
-
-            return value;
+            return (UInt16)((hiByte << 8) | lowByte);
         }
 
         public UInt32 ReadCmosDword(Byte offset)
         {
-            UInt32 value = 0;
-
             // Reads from the highest byte down, shifting each earlier byte up. Bytes 0x78, 0x56,
             // 0x34, 0x12 at offset..offset+3 give 0x12345678.
-            value = ReadCmosByte((Byte)(offset + 3));
+            UInt32 value = ReadCmosByte((Byte)(offset + 3));
             value = (value << 8) | ReadCmosByte((Byte)(offset + 2));
             value = (value << 8) | ReadCmosByte((Byte)(offset + 1));
             value = (value << 8) | ReadCmosByte(offset);
